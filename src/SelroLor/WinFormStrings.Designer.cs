@@ -96,7 +96,7 @@ namespace SelroLor {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Connected;5.{0}.{1};Connected to SelroLor CALSAFEN ({2}) version {3}.{4}.{5}.
+        ///   Looks up a localized string similar to Connected.
         /// </summary>
         internal static string str_connected {
             get {
