@@ -115,7 +115,7 @@ namespace SelroLor
 
         /// <summary>
         /// Every connect or disconnect clears all input fields and rebuilds the tabs. Only when the
-        /// stored values are supported and no vendor mode is set are the injector-data fields
+        /// stored values are supported and the pump is a PRINSAG one are the injector-data fields
         /// prefilled from the pump.
         /// </summary>
         private void SetConnected(bool connected, bool eesupported, bool essupported, VendorMode vendormode)
@@ -141,7 +141,7 @@ namespace SelroLor
             SetTabPages(vendormode, eesupported);
             if (connected)
             {
-                if ((eesupported) && (vendormode == VendorMode.NONE))
+                if ((eesupported) && (vendormode == VendorMode.PRINSAG))
                 {
                     PumpStatus report = _device.GetStatusReport();
                     tb_calsafen_rc.Text = report.ee_rcvalue.ToString();
