@@ -39,5 +39,21 @@ namespace SelroLor.Tests
             settings.langidx = 0;
             settings.Save();
         }
+        [Fact]
+        public void DiagnoseShowsTheErrorStateUnlessWritingOrAirBleeding()
+        {
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
+            var diagnose = new DiagnoseControl();
+            Func<CommunicationMode, int, string> show = (mode, errorstate) =>
+            {
+                diagnose.SetStatusReport(new PumpStatus(mode, true, false, 0, 0, errorstate, 0, 1, "4.5", TimeSpan.Zero, 0, 0, DateTime.Now, 0, 0, 0, DateTime.Now, VendorMode.GENERIC, 0));
+                return diagnose.Controls["lbl_status_error"].Text;
+            };
+            Assert.Equal("Additives OK", show(CommunicationMode.POLLING, 0));
+            Assert.Equal("Additives Empty!", show(CommunicationMode.POLLING, 1));
+            Assert.Equal("Additive Level Error!", show(CommunicationMode.POLLING, 2));
+            Assert.Equal("Airbleed Mode", show(CommunicationMode.AIRBLEED, 1));
+            Assert.Equal("Writing Configuration...", show(CommunicationMode.WRITECONFIG, 2));
+        }
     }
 }
