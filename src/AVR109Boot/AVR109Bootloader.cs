@@ -258,16 +258,22 @@ namespace AVR109Boot
         public delegate void TimeoutEventHandler(object sender, EventArgs e);
         public event TimeoutEventHandler Timeout;
         /// <summary>
-        /// This runs on a thread-pool thread. It acts only when WatchDog equals 1: it empties the
-        /// queue, restarts the loop thread and resets progress. It then sets WatchDog to 2, so
-        /// later ticks do nothing until the loop writes 0 again.
+        /// This runs on a thread-pool thread. A tick that finds WatchDog at 0 sets it to 1, and the
+        /// loop writes 0 whenever it makes progress, so a tick that still finds 1 has seen no
+        /// progress since the last one: it empties the queue, restarts the loop thread and resets
+        /// progress. It then sets WatchDog to 2, so later ticks do nothing until the loop writes 0
+        /// again.
         /// </summary>
         private void ThreadMonitor_Elapsed(object sender, ElapsedEventArgs e)
         {
             // Re-read on every tick. This undoes the longer interval set during ChipErase and
             // picks up changes to timeout.
             ThreadMonitor.Interval = timeout;
-            if (WatchDog == 1)
+            if (WatchDog == 0)
+            {
+                WatchDog = 1;
+            }
+            else if (WatchDog == 1)
             {
                 errors += "timeout\r\n";
                 CommandLoopBusy = false;
@@ -750,8 +756,8 @@ namespace AVR109Boot
                     Command Command2 = new Command();
                     Command1.Instruction = Instructions.SetAddress;
                     Command1.Parameters = new byte[2];
-                    Command1.Parameters[1] = (byte)((address >> 8) & 0xFF);
-                    Command1.Parameters[0] = (byte)((address) & 0xFF);
+                    Command1.Parameters[0] = (byte)((address >> 8) & 0xFF);
+                    Command1.Parameters[1] = (byte)((address) & 0xFF);
                     Command2.Instruction = Instructions.ReadProgramMemory;
                     Command2.Parameters = null;
                     CommandQueue = new Command[] { Command1, Command2 };
