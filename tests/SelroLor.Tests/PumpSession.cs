@@ -1,47 +1,22 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Windows.Forms;
 using PumpStandIn;
 
 namespace SelroLor.Tests
 {
     /// <summary>
-    /// A pump stand-in on one end of a socat pty pair, which stands for the cable, and the
-    /// program's window on the other end, found through FTD2XX_PORTS.
+    /// A pump stand-in on a cable, and the program's window on the other end, which it finds
+    /// through FTD2XX_PORTS.
     /// </summary>
-    class PumpSession : IDisposable
+    class PumpSession : Cable
     {
         public readonly Pump Pump;
         public MainForm Form;
-        private readonly string _dir, _pumpend, _cableend;
-        private Process _socat;
 
-        public PumpSession(Pump pump)
+        public PumpSession(Pump pump) : base(pump)
         {
             Pump = pump;
-            _dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(_dir);
-            _pumpend = Path.Combine(_dir, "pump");
-            _cableend = Path.Combine(_dir, "cable");
-            Environment.SetEnvironmentVariable("FTD2XX_PORTS", _cableend);
-            Plug();
-        }
-
-        public void Plug()
-        {
-            _socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + _pumpend + " pty,raw,echo=0,link=" + _cableend) { UseShellExecute = false });
-            Ui.WaitFor(() => File.Exists(_pumpend) && File.Exists(_cableend));
-            Pump.Start(_pumpend);
-        }
-
-        public void Unplug()
-        {
-            Pump.Stop();
-            _socat.Kill();
-            _socat.WaitForExit();
-            File.Delete(_pumpend);
-            File.Delete(_cableend);
+            Environment.SetEnvironmentVariable("FTD2XX_PORTS", ProgramEnd);
         }
 
         /// <summary>
@@ -68,16 +43,14 @@ namespace SelroLor.Tests
             return Ui.Get<T>(Form, field);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             if (Form != null)
             {
                 Form.Close();
                 Form.Dispose();
             }
-            if (!_socat.HasExited)
-                Unplug();
-            Directory.Delete(_dir, true);
+            base.Dispose();
             Environment.SetEnvironmentVariable("FTD2XX_PORTS", null);
         }
     }
