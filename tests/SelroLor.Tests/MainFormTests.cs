@@ -40,6 +40,18 @@ namespace SelroLor.Tests
             settings.Save();
         }
         [Fact]
+        public void NumberBoxesAreClampedToTheirMaxima()
+        {
+            using (var form = new MainForm())
+            {
+                var boxes = new[] { "tb_km", "tb_addlevel", "tb_cal_km2", "tb_cal_add2", "tb_calsafen_rc", "tb_calsafen_numcil" };
+                foreach (string box in boxes)
+                    Ui.Get<TNumEditBox>(form, box).Text = "1234567";
+                Assert.Equal(new[] { "999999", "500", "999999", "500", "9999", "99" }, boxes.Select(box => Ui.Get<TNumEditBox>(form, box).Text));
+            }
+        }
+
+        [Fact]
         public void DiagnoseShowsTheErrorStateUnlessWritingOrAirBleeding()
         {
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");

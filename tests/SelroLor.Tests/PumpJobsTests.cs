@@ -168,6 +168,36 @@ namespace SelroLor.Tests
         }
 
         [Fact]
+        public void AirBleedStopsItselfAfterItsTimeout()
+        {
+            var timeout = typeof(Device).GetField("AIRBLEED_TIMEOUT", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object thirtyminutes = timeout.GetValue(null);
+            timeout.SetValue(null, TimeSpan.FromSeconds(2));
+            try
+            {
+                using (var s = new PumpSession(new Pump("4.5", true, 0)))
+                {
+                    var device = new Device();
+                    try
+                    {
+                        Ui.WaitFor(() => device.GetStatusReport().connected);
+                        device.StartStopAirBleed(true);
+                        Ui.WaitFor(() => s.Pump.AirBleed);
+                        Ui.WaitFor(() => !s.Pump.AirBleed);
+                    }
+                    finally
+                    {
+                        device.Stop();
+                    }
+                }
+            }
+            finally
+            {
+                timeout.SetValue(null, thirtyminutes);
+            }
+        }
+
+        [Fact]
         public void ServiceTabClearsTheInstallDateAndSetsTheVendor()
         {
             var pump = new Pump("4.5", true, 0);
