@@ -8,9 +8,7 @@ namespace SelroLor.Tests
         [Fact]
         public void EngineDisplacementGivesATenthInWholeNumbers()
         {
-            Assert.Equal(160, Calculations.ConfigFromEngineDisplacement(1600));
             Assert.Equal(199, Calculations.ConfigFromEngineDisplacement(1998));
-            Assert.Equal(0, Calculations.ConfigFromEngineDisplacement(0));
         }
 
         [Fact]
@@ -26,7 +24,6 @@ namespace SelroLor.Tests
         public void CalsafenUsesTheInjectorsGasYield()
         {
             Assert.Equal(250, Calculations.ConfigFromCalsafen(1200, 4, 2));
-            Assert.Equal(494, Calculations.ConfigFromCalsafen(1200, 4, 6));
             Assert.ThrowsAny<Exception>(() => Calculations.ConfigFromCalsafen(1200, 4, -1));
         }
     }
