@@ -65,8 +65,8 @@ namespace SelroLor.Tests
                 s.Open();
                 Assert.Equal(new[] { "tabPage_installation", "tabPage_calibration" }, TabNames(s));
                 Ui.WaitFor(() => Diagnose(s, "lbl_status_injectioncnt") != "0");
+                Ui.WaitFor(() => Diagnose(s, "lbl_status_injectiontime") == "120");
                 Assert.Equal("4.5", Diagnose(s, "lbl_id"));
-                Assert.Equal("120", Diagnose(s, "lbl_status_injectiontime"));
                 Assert.Equal("Additives OK", Diagnose(s, "lbl_status_error"));
             }
         }
@@ -103,6 +103,7 @@ namespace SelroLor.Tests
             {
                 s.Open();
                 Ui.WaitFor(() => s.Get<TextBox>("tb_cal_date1").Text == "2024-01-01");
+                Ui.WaitFor(() => s.Get<TextBox>("tb_cal_currentx").Text == "160");
                 Assert.Equal("10000", s.Get<TNumEditBox>("tb_cal_km1").Text);
                 Assert.Equal("500", s.Get<TNumEditBox>("tb_cal_add1").Text);
                 s.Get<TNumEditBox>("tb_cal_km2").Text = "11000";
