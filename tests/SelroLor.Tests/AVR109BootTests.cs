@@ -26,7 +26,7 @@ namespace SelroLor.Tests
         /// <summary>
         /// Runs test with the library on a cable to device, its events raised on a form.
         /// </summary>
-        static void WithBootloader(StandIn device, Action<AVR109Bootloader, Cable> test, string port = null)
+        static void WithBootloader(StandIn device, Action<AVR109Bootloader> test, string port = null)
         {
             using (var cable = new Cable(device))
             using (var form = new Form())
@@ -37,7 +37,7 @@ namespace SelroLor.Tests
                 {
                     // Lets the answers to the greeting arrive before the first request.
                     Thread.Sleep(100);
-                    test(boot, cable);
+                    test(boot);
                 }
                 finally
                 {
@@ -60,7 +60,7 @@ namespace SelroLor.Tests
         {
             var chip = new Bootloader();
             byte[] image = Image(300);
-            WithBootloader(chip, (boot, cable) =>
+            WithBootloader(chip, boot =>
             {
                 byte[] readback = null;
                 boot.DataReceived += (sender, e) => readback = e.ReturnedData;
@@ -77,7 +77,7 @@ namespace SelroLor.Tests
         {
             var chip = new Bootloader();
             byte[] image = Image(300);
-            WithBootloader(chip, (boot, cable) =>
+            WithBootloader(chip, boot =>
             {
                 boot.WriteProgramMemory(image);
                 WaitForFlash(boot, chip, Words(image));
@@ -92,7 +92,7 @@ namespace SelroLor.Tests
         {
             var chip = new Bootloader();
             byte[] image = Image(1024);
-            WithBootloader(chip, (boot, cable) =>
+            WithBootloader(chip, boot =>
             {
                 boot.WriteProgramMemoryBlockMode(image, false);
                 WaitForFlash(boot, chip, Words(image));
@@ -111,7 +111,7 @@ namespace SelroLor.Tests
         [Fact]
         public void ABootloaderThatStopsAnsweringTimesOut()
         {
-            WithBootloader(null, (boot, cable) =>
+            WithBootloader(null, boot =>
             {
                 bool timedout = false;
                 boot.Timeout += (sender, e) => timedout = true;
@@ -125,7 +125,7 @@ namespace SelroLor.Tests
         [Fact]
         public void ARequestOnAPortThatDidNotOpenIsReported()
         {
-            WithBootloader(null, (boot, cable) =>
+            WithBootloader(null, boot =>
             {
                 boot.EraseFlash();
                 Assert.Contains("The serial port is not open.", boot.Errors);

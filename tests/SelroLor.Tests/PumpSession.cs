@@ -22,13 +22,12 @@ namespace SelroLor.Tests
         /// <summary>
         /// Opens the window, in English, and waits until it has left the Connect tab.
         /// </summary>
-        public MainForm Open()
+        public void Open()
         {
             SelroLor.Properties.Settings.Default.langidx = 0;
             Form = new MainForm();
             Form.Show();
             WaitForConnection(true);
-            return Form;
         }
 
         public void WaitForConnection(bool connected)

@@ -18,9 +18,9 @@ namespace SelroLor.Tests
             return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
-        public static void WaitFor(Func<bool> done, int seconds = 10)
+        public static void WaitFor(Func<bool> done)
         {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
+            DateTime end = DateTime.Now.AddSeconds(10);
             while (!done())
             {
                 Assert.True(DateTime.Now < end, "timed out");
