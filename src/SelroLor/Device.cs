@@ -438,14 +438,20 @@ namespace SelroLor
 
 		private void ExecQueueCommand()
 		{
-			_str_queuecmd_reply = ExecuteCommand(_str_queuecmd);
+			try
+			{
+				_str_queuecmd_reply = ExecuteCommand(_str_queuecmd);
+			}
+			catch (Exception)
+			{
+			}
 
 			lock (_lockobj)
 			{
 				_cmode = CommunicationMode.POLLING;
 			}
-			// Every queued command ends by dropping the connection, so the next scan reconnects
-			// and rereads the EEPROM records.
+			// Every queued command ends by dropping the connection, answered or not, so the next
+			// scan reconnects and rereads the EEPROM records.
 			DisconnectConnectionError();
 		}
 

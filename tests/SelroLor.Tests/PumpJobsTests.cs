@@ -230,6 +230,34 @@ namespace SelroLor.Tests
         }
 
         [Fact]
+        public void AQueuedCommandThatGetsNoAnswerDropsTheConnection()
+        {
+            using (var s = new PumpSession(new Pump("4.5", true, 0)))
+            {
+                var device = new Device();
+                object worker = typeof(Device).GetField("_lockobj", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(device);
+                try
+                {
+                    Ui.WaitFor(() => device.GetStatusReport().connected);
+                    // Holding the worker between two exchanges makes the command the first one
+                    // that the silent pump leaves unanswered.
+                    lock (worker)
+                    {
+                        s.Pump.Stop();
+                        device.ClearInstallDate();
+                    }
+                    Ui.WaitFor(() => !device.GetStatusReport().connected);
+                    s.Pump.Start(s.DeviceEnd);
+                    Ui.WaitFor(() => device.GetStatusReport().connected);
+                }
+                finally
+                {
+                    device.Stop();
+                }
+            }
+        }
+
+        [Fact]
         public void AnUnpluggedPumpIsFoundAgain()
         {
             using (var s = new PumpSession(new Pump("4.5", true, 0)))
