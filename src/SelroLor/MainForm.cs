@@ -86,7 +86,7 @@ namespace SelroLor
 
         /// <summary>
         /// The device is created here rather than in the constructor so the window handle exists
-        /// before ConnectedEvent calls Invoke.
+        /// before ConnectedEvent calls BeginInvoke.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -103,11 +103,10 @@ namespace SelroLor
         {
             try
             {
-                // Marshals onto the UI thread. Invoke throws once the handle is gone, for example
-                // while closing, and exceptions from SetConnected also surface here. Both are
-                // swallowed, so a failure partway through SetConnected leaves the rest of the
-                // setup undone.
-                Invoke(new UpdateConnected(SetConnected), connected, eesupported, essupported, vendormode);
+                // Posts onto the UI thread without waiting: the worker raises this event while it
+                // holds the device's lock, which the UI thread takes too. BeginInvoke throws once
+                // the handle is gone, for example while closing, and that is swallowed.
+                BeginInvoke(new UpdateConnected(SetConnected), connected, eesupported, essupported, vendormode);
             }
             catch (Exception)
             { }

@@ -169,6 +169,23 @@ namespace SelroLor.Tests
         }
 
         [Fact]
+        public void AirBleedClickedAsThePumpFallsSilentLeavesTheWindowWorking()
+        {
+            using (var s = new PumpSession(new Pump("4.5", true, 0)))
+            {
+                s.Open();
+                s.Pump.Stop();
+                // The worker now waits for an answer that does not come, and drops the
+                // connection when its read times out; the click waits for it.
+                Thread.Sleep(250);
+                Ui.Click(s.Get<Button>("button_airbleed"));
+                s.WaitForConnection(false);
+                s.Pump.Start(s.DeviceEnd);
+                s.WaitForConnection(true);
+            }
+        }
+
+        [Fact]
         public void AirBleedStopsItselfAfterItsTimeout()
         {
             var timeout = typeof(Device).GetField("AIRBLEED_TIMEOUT", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
