@@ -151,11 +151,11 @@ namespace SelroLor
                         cb_calsafen_gasyield.SelectedIndex = report.ee_injectoridx;
                     }
                     // Without this support the platform choice is hidden and error_strategy is not
-                    // applied.
+                    // applied; a pump with it shows the choice again.
+                    lbl_calsafen_platform.Visible = essupported;
+                    cb_calsafen_platform.Visible = essupported;
                     if (!essupported)
                     {
-                        lbl_calsafen_platform.Visible = false;
-                        cb_calsafen_platform.Visible = false;
                         return;
                     }
                     if ((report.error_strategy >= 0) && (report.error_strategy < cb_calsafen_platform.Items.Count))

@@ -148,6 +148,28 @@ namespace SelroLor.Tests
         }
 
         [Fact]
+        public void ThePlatformChoiceFollowsTheFirmwareOfEachPump()
+        {
+            using (var s = new PumpSession(new Pump("4.2", false, 0)))
+            {
+                s.Open();
+                var platform = s.Get<ComboBox>("cb_calsafen_platform");
+                Ui.Show(platform);
+                Assert.False(platform.Visible);
+
+                s.Unplug();
+                s.WaitForConnection(false);
+                using (var cable = new Cable(new Pump("4.5", false, 0)))
+                {
+                    Environment.SetEnvironmentVariable("FTD2XX_PORTS", cable.ProgramEnd);
+                    s.WaitForConnection(true);
+                    Ui.Show(platform);
+                    Assert.True(platform.Visible);
+                }
+            }
+        }
+
+        [Fact]
         public void AirBleedStartsWithTheTimeLeftAndStops()
         {
             using (var s = new PumpSession(new Pump("4.5", false, 0)))

@@ -62,14 +62,22 @@ namespace SelroLor.Tests
         /// </summary>
         public static void Click(Button button)
         {
-            Control page = button;
+            Show(button);
+            button.PerformClick();
+        }
+
+        /// <summary>
+        /// Brings the tab that holds control to the front.
+        /// </summary>
+        public static void Show(Control control)
+        {
+            Control page = control;
             while (!(page is TabPage))
                 page = page.Parent;
             ((TabControl)page.Parent).SelectedTab = (TabPage)page;
             // Mono 6.8 leaves a page that was taken out and put back hidden until the user picks
             // another tab, and a lone page for good; Windows shows it.
             page.Visible = true;
-            button.PerformClick();
         }
     }
 }
