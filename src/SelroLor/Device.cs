@@ -116,10 +116,8 @@ namespace SelroLor
 			Thread.Sleep(200);
 			if (_thread != null)
 			{
-				// Joins only when the worker is in the Running state; a worker inside Thread.Sleep
-				// reports WaitSleepJoin and is not waited for.
-				if (_thread.ThreadState == ThreadState.Running)
-					_thread.Join();
+				// Waits for the worker to finish its pass; it closes the port as it ends.
+				_thread.Join();
 				_thread = null;
 			}
 		}
@@ -219,6 +217,8 @@ namespace SelroLor
 
 				Thread.Sleep(TIMER_INTERVAL);
 			}
+			if (_port.IsOpen)
+				_port.Close();
 		}
 
 
