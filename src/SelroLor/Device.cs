@@ -498,9 +498,9 @@ namespace SelroLor
 
 		public void WriteConfig(PumpConfig cfg)
 		{
-			_newConfig = cfg;
 			lock (_lockobj)
 			{
+				_newConfig = cfg;
 				_cmode = CommunicationMode.WRITECONFIG;
 			}
 		}
