@@ -567,6 +567,12 @@ namespace SelroLor
 		}
 		private void ReadEEPROMStrings()
 		{
+			// Reset first, so a read or parse that fails partway keeps the fields already read
+			// and the defaults for the rest, not the values of a pump connected before.
+			_ee_installdate = SelroLor.Device.INVALID_DATE;
+			_ee_rcvalue = 0;
+			_ee_numcylinders = 0;
+			_ee_injectoridx = -1;
 			try
 			{
 				string reply;
@@ -583,7 +589,6 @@ namespace SelroLor
 				}
 
 				reply = ExecuteCommand(PumpCommandSet.REQ_RECORD2);
-				_ee_installdate = SelroLor.Device.INVALID_DATE;
 				try
 				{
 					// Expects a two-character echo plus yymmdd; the year becomes 2000 + yy. Any
@@ -618,12 +623,6 @@ namespace SelroLor
 					}
 					else if (_ee_vendormode == VendorMode.PRINSAG)
 					{
-						// Reset first, so a parse that fails partway keeps the fields already
-						// parsed and the defaults for the rest.
-						_ee_rcvalue = 0;
-						_ee_numcylinders = 0;
-						_ee_injectoridx = -1;
-
 						string[] fields = _eepromstring.Split(',');
 						_ee_rcvalue = Int32.Parse(fields[0]);
 						_ee_numcylinders = Int32.Parse(fields[1]);
