@@ -115,8 +115,8 @@ namespace SelroLor {
                 }
                 lbl_id.Text = status.fwversion;
                 // The arrow shows only when the position grows between two connected reports. The
-                // first connected report never triggers it, because _laststepperposconnected
-                // starts false.
+                // first connected report, at start or after a disconnect, never triggers it,
+                // because _laststepperposconnected is then false.
                 if (status.stepperpos > _laststepperpos && _laststepperposconnected) {
                     _drawOutArrow = true;
                     _laststeppermoveout = DateTime.Now;
@@ -147,6 +147,7 @@ namespace SelroLor {
                 lbl_status_error.ForeColor = COLOR_DEFAULT;                
                 lbl_id.Text = _rm.GetString("str_notavailable");
                 _drawOutArrow = false;
+                _laststepperposconnected = false;
             }
             this.Invalidate();
         }
