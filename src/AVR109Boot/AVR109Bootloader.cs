@@ -417,6 +417,7 @@ namespace AVR109Boot
                             }
                             break;
                         case Instructions.ReadEEPROMMemory:
+                            ReturnedData = new byte[NumBytesToRead];
                             for (i = 0; i < NumBytesToRead; i++)
                             {
                                 task = "Reading byte " + i + " of " + NumBytesToRead + " from eeprom\r\n";
@@ -424,8 +425,7 @@ namespace AVR109Boot
                                 SPout((byte)'d');
                                 while (sp.BytesToRead < 1) ;
                                 temp = ReadBinaryData();
-                                ReturnedData = new byte[1];
-                                ReturnedData[0] = (byte)temp[0];
+                                ReturnedData[i] = (byte)temp[0];
                             }
                             Parent.Invoke(DataReceived, this, new DataReceivedEventArgs(ref ReturnedData));
                             break;
