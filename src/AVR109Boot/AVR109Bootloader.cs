@@ -254,7 +254,7 @@ namespace AVR109Boot
         #endregion
 
         #region Events
-        public event AVR109Boot.AVR109Bootloader.DataReceivedEventHandler DataReceived;
+        public event DataReceivedEventHandler DataReceived;
         public delegate void TimeoutEventHandler(object sender, EventArgs e);
         public event TimeoutEventHandler Timeout;
         /// <summary>
@@ -513,7 +513,6 @@ namespace AVR109Boot
                             // For example, 300 bytes with PageSize 64 is 150 words, which is 2
                             // full blocks plus 22 words, so 3 blocks. The tail of the last block
                             // is padded with 0xFF.
-                            int size = chipdata.PageSize;
                             int length = CurCommand.Parameters.Length / 2 / chipdata.PageSize;
                             if ((CurCommand.Parameters.Length / 2) % chipdata.PageSize != 0)
                             {
@@ -637,7 +636,7 @@ namespace AVR109Boot
                             {
                                 task = "Writing byte " + i + " of " + totaltasks + " bytes to program memory";
                                 WatchDog = 0;
-                                SPout((byte)'c'); ; //write low byte
+                                SPout((byte)'c'); //write low byte
                                 SPout(CurCommand.Parameters[i + 1]);
                                 while (sp.BytesToRead < 1) ;
                                 temp = ReadBinaryData();
@@ -696,7 +695,7 @@ namespace AVR109Boot
             if (totaltasks != 0)
             {
                 tasknum++;
-                percentage_completion = ((double)tasknum / ((double)totaltasks)) * 100.0;
+                percentage_completion = ((double)tasknum / totaltasks) * 100.0;
                 if (percentage_completion > 100)
                 {
                     percentage_completion = 100;
@@ -718,11 +717,7 @@ namespace AVR109Boot
             int count = sp.BytesToRead;
             for (int i=0;i<count;i++)
             {
-                byte TEMPFICATION;
-                char dingbat;
-                TEMPFICATION = (byte)sp.ReadByte();
-                dingbat = (char)TEMPFICATION;
-                temp += dingbat;
+                temp += (char)(byte)sp.ReadByte();
             }
             inlog += temp;
             return temp;
@@ -856,7 +851,6 @@ namespace AVR109Boot
             {
                 if (!CommandLoopBusy)
                 {
-                    int size = chipdata.PageSize;
                     int length = data.Length / 2 / chipdata.PageSize;
                     if ((data.Length / 2) % chipdata.PageSize != 0)
                     {
