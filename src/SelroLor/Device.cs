@@ -113,7 +113,7 @@ namespace SelroLor
 		{
 			lock (_lockobj)
 				_running = false;
-			Thread.Sleep(200);
+			Thread.Sleep(TIMER_INTERVAL);
 			if (_thread != null)
 			{
 				// Waits for the worker to finish its pass; it closes the port as it ends.
@@ -302,8 +302,7 @@ namespace SelroLor
 		{
 			_port.Write(cmd + ";");
 			Thread.Sleep(10);
-			string reply = _port.ReadTo(";");
-			return reply;
+			return _port.ReadTo(";");
 		}
 
 		/// <summary>
@@ -312,9 +311,7 @@ namespace SelroLor
 		/// </summary>
 		private int GetValueFromReply(string reply)
 		{
-			int value = 0;
-			value = Int32.Parse(reply.Substring(2, reply.Length - 2));
-			return value;
+			return Int32.Parse(reply.Substring(2, reply.Length - 2));
 		}
 
 		private void ReadParameters()
@@ -360,7 +357,7 @@ namespace SelroLor
 				reply = ExecuteCommand(PumpCommandSet.REQ_AIRBLEEDSTATUS);
 				if (reply.Length > 0)
 				{
-					_airbleeden = (GetValueFromReply(reply) != 0) ? true : false;
+					_airbleeden = GetValueFromReply(reply) != 0;
 				}
 				// Air bleed reported active while not yet tracked starts the clock now, so the 30
 				// minute timeout counts from detection.
@@ -404,8 +401,7 @@ namespace SelroLor
 		{
 			// Remaining time is 30 minutes minus the elapsed time, which is updated only in
 			// AIRBLEED mode.
-			PumpStatus ps = new PumpStatus(_cmode, _connected, _airbleeden, _injetioncnt, _injetiontime, _errorstate, _stepperpos, _levelstatus, _fwversion, AIRBLEED_TIMEOUT - _airbleedtimerunning, _ee_odometer, _ee_addlvl, _ee_date, _ee_rcvalue, _ee_numcylinders, _ee_injectoridx, _ee_installdate, _ee_vendormode, _error_strategy);
-			return ps;
+			return new PumpStatus(_cmode, _connected, _airbleeden, _injetioncnt, _injetiontime, _errorstate, _stepperpos, _levelstatus, _fwversion, AIRBLEED_TIMEOUT - _airbleedtimerunning, _ee_odometer, _ee_addlvl, _ee_date, _ee_rcvalue, _ee_numcylinders, _ee_injectoridx, _ee_installdate, _ee_vendormode, _error_strategy);
 		}
 
 
@@ -569,7 +565,7 @@ namespace SelroLor
 		{
 			// Reset first, so a read or parse that fails partway keeps the fields already read
 			// and the defaults for the rest, not the values of a pump connected before.
-			_ee_installdate = SelroLor.Device.INVALID_DATE;
+			_ee_installdate = INVALID_DATE;
 			_ee_rcvalue = 0;
 			_ee_numcylinders = 0;
 			_ee_injectoridx = -1;
